@@ -40,7 +40,7 @@ namespace FileLocator
         private Label label1;
 
         private bool _exit;
-        private static int imageIndex;
+        private int imageIndex;
 
         public mainForm()
         {
