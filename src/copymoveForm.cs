@@ -97,13 +97,16 @@ namespace FileLocator
                     // folders target one destination path. With replace unchecked, the later ones
                     // are listed. With it checked, the last one processed wins.
                     string fullpath = Path.Combine(destination.Text,filename);
+                    // A file that already lives in the destination folder is its own target, and
+                    // replacing it would empty it (copy) or delete it (move), so it is left as it is.
+                    bool samefile = string.Equals(Path.GetFullPath(item), Path.GetFullPath(fullpath), StringComparison.OrdinalIgnoreCase);
                     if(File.Exists(fullpath) && replace.Checked == false)
                     {
                         // The source path is listed, not the destination path, so a double-click
                         // later opens the source file.
                         existingfiles.Items.Add(item);
                     }
-                    else if(File.Exists(fullpath) && replace.Checked==true)
+                    else if(File.Exists(fullpath) && replace.Checked==true && !samefile)
                     {
                         // Overwrite is passed so an existing target is replaced rather than
                         // throwing.
@@ -137,11 +140,12 @@ namespace FileLocator
                 {
                     string filename = Path.GetFileName(item);
                     string fullpath = Path.Combine(destination.Text, filename);
+                    bool samefile = string.Equals(Path.GetFullPath(item), Path.GetFullPath(fullpath), StringComparison.OrdinalIgnoreCase);
                     if (File.Exists(fullpath) && replace.Checked == false)
                     {
                         existingfiles.Items.Add(item);
                     }
-                    else if (File.Exists(fullpath) && replace.Checked == true)
+                    else if (File.Exists(fullpath) && replace.Checked == true && !samefile)
                     {
                         // File.Move on this framework throws if the target exists, so the old file
                         // is deleted first.

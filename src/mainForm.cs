@@ -353,6 +353,9 @@ namespace FileLocator
         private void Search_Click(object sender, EventArgs e)
         {
             _exit = false;
+            // Disabled while the search runs, so a click or Enter pumped by the walk cannot start a
+            // second search into the same lists.
+            Search.Enabled = false;
             // An empty or nonexistent directory falls back to the root of drive C rather than
             // failing.
             string searchPath = "c:\\";
@@ -360,10 +363,12 @@ namespace FileLocator
             {
                 searchPath = path.Text;
             }
-            // Both views are emptied, so Copy and Move only ever see the results of the latest
-            // search.
+            // Both views and the thumbnails are emptied, so Copy and Move only ever see the results
+            // of the latest search.
             imageslist.Clear();
             fileslist.Items.Clear();
+            images.Images.Clear();
+            imageIndex = 0;
 
             string extensions = "";
             bool isImages = false;
@@ -453,11 +458,13 @@ namespace FileLocator
                 // The pattern is always "*.*"; the real filtering happens per file in actionImages
                 // and actionFiles.
                 AddImages(searchPath, "*.*", filter);
+                Search.Enabled = true;
                 return;
             }
             fileslist.Visible = true;
             imageslist.Visible = false;
             AddFiles(searchPath, "*.*", filter);
+            Search.Enabled = true;
         }
 
         /// <summary>
@@ -519,12 +526,25 @@ namespace FileLocator
             // The filter string is split again for every file; entries are compared exactly, so
             // each must already be lowercase and without a dot.
             string[] filters = extensions.Split(new char[] { ';' });
-            if (filters.Contains(Path.GetExtension(s.ToLower()).Replace(".", "")))
+            // Once the window is closed and disposed, the rest of the folder is passed over.
+            if (!IsDisposed && filters.Contains(Path.GetExtension(s.ToLower()).Replace(".", "")))
             {
+                Image image;
+                try
+                {
+                    image = Image.FromFile(s);
+                }
+                catch (Exception)
+                {
+                    // A corrupt file, or one locked by another program, is skipped.
+                    return;
+                }
                 // The image is added to the ImageList before the item is created, and imageIndex
                 // is advanced after. This keeps each item's image index equal to the position of
                 // its picture in the ImageList.
-                images.Images.Add(Image.FromFile(s));
+                // The list is handed a copy, so the file is released at once.
+                images.Images.Add(new Bitmap(image));
+                image.Dispose();
                 ListViewItem item = new ListViewItem(s, imageIndex);
                 imageslist.Items.Add(item);
                 imageslist.Update();

@@ -50,12 +50,20 @@ namespace FileLocator.Tests
 
             CollectionAssert.IsEmpty(CopyOrMove("CopyFilesTo", true, out counter));
             Assert.AreEqual("new a", File.ReadAllText(Path.Combine(target, "a.txt")));
+
+            target = Dir;
+            CopyOrMove("CopyFilesTo", true, out counter);
+            Assert.AreEqual("new a", File.ReadAllText(a));
         }
 
         [Test]
         public void MoveTakesFilesAway()
         {
             string counter;
+            target = Dir;
+            CopyOrMove("MoveFilesTo", true, out counter);
+            Assert.AreEqual("new a", File.ReadAllText(a));
+            target = Path.Combine(Dir, "to");
             CopyOrMove("MoveFilesTo", false, out counter);
             Assert.IsFalse(File.Exists(a) || File.Exists(b));
             Assert.AreEqual("new a", File.ReadAllText(Path.Combine(target, "a.txt")));

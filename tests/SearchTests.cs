@@ -34,6 +34,11 @@ namespace FileLocator.Tests
             CollectionAssert.AreEquivalent(new[] { a, log }, Listed());
             Search("Documents", recursive: true);
             CollectionAssert.AreEquivalent(new[] { a, log, c }, Listed());
+
+            string d = Write(Path.Combine("sub2", "d.txt"));
+            Form.BeginInvoke((MethodInvoker)(() => Search(null, "bak")));
+            Search("Documents", recursive: true);
+            CollectionAssert.AreEquivalent(new[] { a, log, c, d }, Listed());
         }
 
         [Test]
@@ -68,6 +73,7 @@ namespace FileLocator.Tests
         {
             string red = Picture("red.png", Color.Red, ImageFormat.Png);
             string blue = Picture("blue.jpg", Color.Blue, ImageFormat.Jpeg);
+            Write("corrupt.png");
             Search("Images");
             ListView view = Find<ListView>(Form, "imageslist");
             Assert.IsTrue(view.Visible);
