@@ -67,7 +67,7 @@ namespace FileLocator
                 }
             }
         }
-        private void setPrograssBar(int max)
+        private void setProgressBar(int max)
         {
 
             // Value is reset before Maximum changes so it stays within range when the new maximum
@@ -87,7 +87,7 @@ namespace FileLocator
         /// </summary>
         private void copyFiles()
         {
-            setPrograssBar(_files.Count);
+            setProgressBar(_files.Count);
             foreach (string item in _files)
             {
                 if (File.Exists(item))
@@ -133,7 +133,7 @@ namespace FileLocator
         /// </summary>
         private void moveFiles()
         {
-            setPrograssBar(_files.Count);
+            setProgressBar(_files.Count);
             foreach (string item in _files)
             {
                 if (File.Exists(item))
