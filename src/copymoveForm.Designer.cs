@@ -138,7 +138,7 @@ namespace FileLocator
             this.Name = "copymoveForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Copying or moving files..";
-            this.Load += new System.EventHandler(this.copytoForm_Load);
+            this.Load += new System.EventHandler(this.copymoveForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -168,7 +168,7 @@ namespace FileLocator
             Close();
         }
 
-        private void copytoForm_Load(object sender, EventArgs e)
+        private void copymoveForm_Load(object sender, EventArgs e)
         {
             // The count is read on Load, so Files must be assigned before the form is shown.
             lblcounter.Text = "0/" + _files.Count.ToString();
